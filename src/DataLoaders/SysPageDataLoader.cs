@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using GreenDonut;
+using Sysato.Module.Sys.Domain;
+
+namespace Sysato.Module.Sys.GraphQL.DataLoaders;
+
+/// <summary>
+/// Batches page ids from one resolution pass into a single query instead of one query per id.
+/// </summary>
+public class SysPageDataLoader :
+    BatchDataLoader<long, SysPage>
+{
+    private readonly ISysGplQueryProvider _repository;
+
+    public SysPageDataLoader(ISysGplQueryProvider repository,
+        IBatchScheduler batchScheduler,
+        DataLoaderOptions options) : base(batchScheduler, options)
+    {
+        _repository = repository;
+    }
+
+    protected override async Task<IReadOnlyDictionary<long, SysPage>> LoadBatchAsync(IReadOnlyList<long> keys,
+        CancellationToken cancellationToken)
+    {
+        // The result is keyed by record id, so each page returns to its caller. Ids with no
+        // matching page get no entry.
+        return (await _repository.GetLoaderQuery<SysPage>(q => q.Where(x => keys.Contains(x.Id)).ToList()))
+            .ToDictionary(x => (long)x.Id, x => x);
+    }
+}

@@ -1,0 +1,20 @@
+using Sysato.GraphQLServer.GqlDynamicFetch;
+using Sysato.Module.Sys.Domain;
+using Moonlit.DependencyInjection;
+
+namespace Sysato.Module.Sys.GraphQL.FetchFilters;
+
+public class SysFormItemFetchFilter : IGqlDynamicFetchFilter<SysFormItem>, IScopedDependency
+{
+    public async Task<IQueryable<SysFormItem>> DoFilter(IQueryable<SysFormItem> queryable, GqlDynamicFetchFilterEntry entry)
+    {
+        // Only a "keyword" entry narrows the list, by substring of the item name. Any other entry
+        // name returns null.
+        if(entry.Name == "keyword")
+        {
+            return queryable.Where(x => x.Name.Contains(entry.Value));
+        }
+
+        return default;
+    }
+}
