@@ -26,7 +26,7 @@ public class SysProvinceDataLoader : BatchDataLoader<long, SysProvince>
     {
         // Ids with no matching row get no dictionary entry, so the loader resolves them to null.
         // ToDictionary throws if the query returns the same Id twice.
-        return (await _repository.GetLoaderQuery(q => q.Where(x => keys.Contains(x.Id)).ToList()))
+        return (await _repository.GetLoaderQuery<SysProvince>(q => q.Where(x => keys.Contains(x.Id)).ToList()))
             .ToDictionary(x => x.Id, x => x);
     }
 }

@@ -26,7 +26,7 @@ public class SysProvinceNullableDataLoader : BatchDataLoader<long?, SysProvince>
     {
         // The Id is cast to long? so the dictionary keys match the nullable request keys. A null
         // key never matches a row, so it resolves to null.
-        return (await _repository.GetLoaderQuery(q => q.Where(x => keys.Contains(x.Id)).ToList()))
+        return (await _repository.GetLoaderQuery<SysProvince>(q => q.Where(x => keys.Contains(x.Id)).ToList()))
             .ToDictionary(x => (long?)x.Id, x => x);
     }
 }

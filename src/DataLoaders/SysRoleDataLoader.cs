@@ -22,7 +22,7 @@ public class SysRoleDataLoader : BatchDataLoader<long, SysRole>
     {
         // Each role found is keyed by its Id. Requested ids with no row are simply absent from the
         // dictionary, and a duplicate Id from the query makes ToDictionary throw.
-        return (await _repository.GetLoaderQuery(q => q.Where(x => keys.Contains(x.Id)).ToList()))
+        return (await _repository.GetLoaderQuery<SysRole>(q => q.Where(x => keys.Contains(x.Id)).ToList()))
             .ToDictionary(x => x.Id, x => x);
     }
 }

@@ -22,7 +22,7 @@ public class SysRoleNullableDataLoader : BatchDataLoader<long?, SysRole>
     {
         // A null key cannot match any row, so it stays out of the result and yields null. The cast
         // keeps the dictionary key type equal to the request key type.
-        return (await _repository.GetLoaderQuery(q => q.Where(x => keys.Contains(x.Id)).ToList()))
+        return (await _repository.GetLoaderQuery<SysRole>(q => q.Where(x => keys.Contains(x.Id)).ToList()))
             .ToDictionary(x => (long?)x.Id, x => x);
     }
 }

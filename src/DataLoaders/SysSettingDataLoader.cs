@@ -22,7 +22,7 @@ public class SysSettingDataLoader : BatchDataLoader<long, SysSetting>
     {
         // Missing setting ids are left out of the result rather than raising an error. The loader
         // then returns null for each of them.
-        return (await _repository.GetLoaderQuery(q => q.Where(x => keys.Contains(x.Id)).ToList()))
+        return (await _repository.GetLoaderQuery<SysSetting>(q => q.Where(x => keys.Contains(x.Id)).ToList()))
             .ToDictionary(x => x.Id, x => x);
     }
 }

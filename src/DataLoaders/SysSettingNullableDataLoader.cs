@@ -22,7 +22,7 @@ public class SysSettingNullableDataLoader : BatchDataLoader<long?, SysSetting>
     {
         // The cast to long? matches the nullable request keys. Null and unknown ids both end up
         // with no entry.
-        return (await _repository.GetLoaderQuery(q => q.Where(x => keys.Contains(x.Id)).ToList()))
+        return (await _repository.GetLoaderQuery<SysSetting>(q => q.Where(x => keys.Contains(x.Id)).ToList()))
             .ToDictionary(x => (long?)x.Id, x => x);
     }
 }

@@ -22,7 +22,7 @@ public class SysShippingCompanyDataLoader : BatchDataLoader<long, SysShippingCom
     {
         // The whole batch is fetched with a single IN-style query, and each company is keyed by
         // its Id. Ids not found resolve to null.
-        return (await _repository.GetLoaderQuery(q => q.Where(x => keys.Contains(x.Id)).ToList()))
+        return (await _repository.GetLoaderQuery<SysShippingCompany>(q => q.Where(x => keys.Contains(x.Id)).ToList()))
             .ToDictionary(x => x.Id, x => x);
     }
 }

@@ -22,7 +22,7 @@ public class SysShippingCompanyNullableDataLoader : BatchDataLoader<long?, SysSh
     {
         // The Id is widened to long? so lookups by the nullable request key succeed. Null keys
         // never match a row and stay absent.
-        return (await _repository.GetLoaderQuery(q => q.Where(x => keys.Contains(x.Id)).ToList()))
+        return (await _repository.GetLoaderQuery<SysShippingCompany>(q => q.Where(x => keys.Contains(x.Id)).ToList()))
             .ToDictionary(x => (long?)x.Id, x => x);
     }
 }

@@ -22,7 +22,7 @@ public class SysSvgIconDataLoader : BatchDataLoader<long, SysSvgIcon>
     {
         // Icons are keyed by Id for the batch. An id with no stored icon has no entry and resolves
         // to null.
-        return (await _repository.GetLoaderQuery(q => q.Where(x => keys.Contains(x.Id)).ToList()))
+        return (await _repository.GetLoaderQuery<SysSvgIcon>(q => q.Where(x => keys.Contains(x.Id)).ToList()))
             .ToDictionary(x => x.Id, x => x);
     }
 }

@@ -22,7 +22,7 @@ public class SysSvgIconNullableDataLoader : BatchDataLoader<long?, SysSvgIcon>
     {
         // The cast to long? keeps the keys comparable with the request keys. A null icon reference
         // yields no row and resolves to null.
-        return (await _repository.GetLoaderQuery(q => q.Where(x => keys.Contains(x.Id)).ToList()))
+        return (await _repository.GetLoaderQuery<SysSvgIcon>(q => q.Where(x => keys.Contains(x.Id)).ToList()))
             .ToDictionary(x => (long?)x.Id, x => x);
     }
 }

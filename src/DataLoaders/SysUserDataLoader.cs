@@ -22,7 +22,7 @@ public class SysUserDataLoader : BatchDataLoader<long, SysUser>
     {
         // Users are keyed by Id. An unknown id is left out, and a duplicate Id from the query
         // would make ToDictionary throw.
-        return (await _repository.GetLoaderQuery(q => q.Where(x => keys.Contains(x.Id)).ToList()))
+        return (await _repository.GetLoaderQuery<SysUser>(q => q.Where(x => keys.Contains(x.Id)).ToList()))
             .ToDictionary(x => x.Id, x => x);
     }
 }

@@ -22,7 +22,7 @@ public class SysUserNullableDataLoader : BatchDataLoader<long?, SysUser>
     {
         // Users are keyed as long? to match the nullable request keys. A null or unknown id has no
         // entry and resolves to null.
-        return (await _repository.GetLoaderQuery(q => q.Where(x => keys.Contains(x.Id)).ToList()))
+        return (await _repository.GetLoaderQuery<SysUser>(q => q.Where(x => keys.Contains(x.Id)).ToList()))
             .ToDictionary(x => (long?)x.Id, x => x);
     }
 }

@@ -1,4 +1,4 @@
-namespace Sysato.Module.Sys.GraphQL.Domain;
+namespace Sysato.Module.Sys.Domain;
 
 /// <summary>
 /// sys_dict字典类型表

@@ -1,4 +1,4 @@
-namespace Sysato.Module.Sys.GraphQL.Domain;
+namespace Sysato.Module.Sys.Domain;
 
 /// <summary>
 /// Sys_EmailAccount[系统_邮箱账号]

@@ -1,4 +1,4 @@
-namespace Sysato.Module.Sys.GraphQL.Domain;
+namespace Sysato.Module.Sys.Domain;
 
 /// <summary>
 /// Sys_EmailSendRecord[系统_邮件发送记录]

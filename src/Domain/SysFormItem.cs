@@ -1,4 +1,4 @@
-namespace Sysato.Module.Sys.GraphQL.Domain;
+namespace Sysato.Module.Sys.Domain;
 
 /// <summary>
 /// sys_form_item表单项
@@ -80,6 +80,11 @@ public class SysFormItem : AggregateRoot
     public bool IsUserChanged { get; set; }
 
     /// <summary>
+    /// 是否可编辑
+    /// </summary>
+    public bool Editable { get; set; }
+
+    /// <summary>
     /// 拷贝
     /// </summary>
     /// <param name="other"></param>
@@ -101,6 +106,7 @@ public class SysFormItem : AggregateRoot
         ControlParams = other.ControlParams;
         SortIndex = other.SortIndex;
         IsUserChanged = other.IsUserChanged;
+        Editable = other.Editable;
         // Id and CreatedAt are kept by default; only the business fields are overwritten.
         if (copyAll)
         {
@@ -131,7 +137,8 @@ public class SysFormItem : AggregateRoot
             ControlType = ControlType,
             ControlParams = ControlParams,
             SortIndex = SortIndex,
-            IsUserChanged = IsUserChanged
+            IsUserChanged = IsUserChanged,
+            Editable = Editable
         };
         // With copyAll the clone has the same key as this record.
         if (copyAll)

@@ -1,6 +1,6 @@
 using Moonlit.Domain;
 
-namespace Sysato.Module.Sys.GraphQL.Domain;
+namespace Sysato.Module.Sys.Domain;
 
 public class SysSetting : AggregateRoot
 {

@@ -1,7 +1,7 @@
 using Microsoft.EntityFrameworkCore;
 using Moonlit.Domain;
 
-namespace Sysato.Module.Sys.GraphQL.Domain;
+namespace Sysato.Module.Sys.Domain;
 
 public class SysSvgIcon : AggregateRoot
 {

@@ -3,7 +3,7 @@ using System.Security.Cryptography;
 using System.Text;
 using Moonlit.Domain;
 
-namespace Sysato.Module.Sys.GraphQL.Domain;
+namespace Sysato.Module.Sys.Domain;
 
 /// <summary>
 /// 后台用户
@@ -67,6 +67,11 @@ public class SysUser : AggregateRoot
     public string Remark { get; set; }
 
     /// <summary>
+    /// 所在城市ID
+    /// </summary>
+    public long? CityId { get; set; }
+
+    /// <summary>
     /// 状态
     /// </summary>
     public int Status { get; set; }
@@ -112,6 +117,7 @@ public class SysUser : AggregateRoot
         Avatar = other.Avatar;
         Phone = other.Phone;
         Remark = other.Remark;
+        CityId = other.CityId;
         Status = other.Status;
         if (copyAll)
         {
@@ -136,6 +142,7 @@ public class SysUser : AggregateRoot
             Avatar = Avatar,
             Phone = Phone,
             Remark = Remark,
+            CityId = CityId,
             Status = Status
         };
         if (copyAll)
