@@ -1,3 +1,4 @@
+using GreenDonut;
 using Microsoft.EntityFrameworkCore;
 using Moonlit.DependencyInjection;
 using Sysato.AspNetCore;
@@ -17,10 +18,16 @@ builder.Services.AddScoped<ICurrentUserProvider, HeaderCurrentUserProvider>();
 builder.Services.AddDependencies(assembly);
 builder.Services.AddScoped(typeof(GqlDynamicFetchFilter<>));
 
-builder.Services.AddGraphQLServer()
+var graphQL = builder.Services.AddGraphQLServer()
     .AddQueryType<AppQuery>()
     .AddTypeExtension<AppQueryExtensions>()
     .AddTypes(assembly.GetTypes().Where(t => typeof(ObjectType).IsAssignableFrom(t)).ToArray());
+var addDataLoader = typeof(RequestExecutorBuilderExtensions).GetMethods()
+    .Single(m => m.Name == "AddDataLoader" && m.GetGenericArguments().Length == 1 && m.GetParameters().Length == 1);
+foreach (var loader in assembly.GetTypes().Where(t => typeof(IDataLoader).IsAssignableFrom(t)))
+{
+    addDataLoader.MakeGenericMethod(loader).Invoke(null, [graphQL]);
+}
 
 var app = builder.Build();
 app.MapGraphQL();
