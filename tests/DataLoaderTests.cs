@@ -58,16 +58,19 @@ public class DataLoaderTests(WebApplicationFactory<Program> factory) : ServiceTe
         await Sql("insert into sys_city (id, name) values ($1, 'a'), ($2, 'b')", a, b);
         await Sql("insert into sys_role (id, name) values ($1, 'a'), ($2, 'b')", a, b);
         await Sql("insert into sys_dict (id, label) values ($1, 'a'), ($2, 'b')", a, b);
+        await Sql("insert into sys_province (id, name) values ($1, 'a'), ($2, 'b')", a, b);
 
         var cities = await Loader<SysCityDataLoader>().LoadAsync([a, missing, b]);
         var nullableCities = await Loader<SysCityNullableDataLoader>().LoadAsync([b, missing, a]);
         var roles = await Loader<SysRoleBatchDataLoader>().LoadAsync([a, missing, b]);
         var dicts = await Loader<SysDictBatchDataLoader>().LoadAsync([a, missing, b]);
+        var provinces = await Loader<SysProvinceDataLoader>().LoadAsync([b, missing, a]);
 
         Assert.Equal([a, 0, b], cities.Select(x => x?.Id ?? 0));
         Assert.Equal([b, 0, a], nullableCities.Select(x => x?.Id ?? 0));
         Assert.Equal([a, 0, b], roles.Select(x => x?.Id ?? 0));
         Assert.Equal([a, 0, b], dicts.Select(x => x?.Id ?? 0));
+        Assert.Equal([b, 0, a], provinces.Select(x => x?.Id ?? 0));
     }
 
     [Fact]
