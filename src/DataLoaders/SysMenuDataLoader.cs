@@ -29,6 +29,6 @@ public class SysMenuDataLoader :
         // The result is keyed by record id, so each record returns to its caller. Ids with no
         // record get no entry.
         return (await _repository.GetLoaderQuery<SysMenu>(q => q.Where(x => keys.Contains(x.Id)).ToList()))
-            .ToDictionary(x => (long)x.Id, x => x);
+            .ToDictionary(x => x.Id, x => x);
     }
 }

@@ -30,6 +30,6 @@ public class SysOperationLogDataLoader :
         // The result is keyed by record id, so each log returns to its caller. Ids with no
         // matching log get no entry.
         return (await _repository.GetLoaderQuery<SysOperationLog>(q => q.Where(x => keys.Contains(x.Id)).ToList()))
-            .ToDictionary(x => (long)x.Id, x => x);
+            .ToDictionary(x => x.Id, x => x);
     }
 }

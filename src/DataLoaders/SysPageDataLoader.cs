@@ -29,6 +29,6 @@ public class SysPageDataLoader :
         // The result is keyed by record id, so each page returns to its caller. Ids with no
         // matching page get no entry.
         return (await _repository.GetLoaderQuery<SysPage>(q => q.Where(x => keys.Contains(x.Id)).ToList()))
-            .ToDictionary(x => (long)x.Id, x => x);
+            .ToDictionary(x => x.Id, x => x);
     }
 }

@@ -30,6 +30,6 @@ public class SysPageLayoutDataLoader :
         // The result is keyed by record id, so each layout returns to its caller. Ids with no
         // matching layout get no entry.
         return (await _repository.GetLoaderQuery<SysPageLayout>(q => q.Where(x => keys.Contains(x.Id)).ToList()))
-            .ToDictionary(x => (long)x.Id, x => x);
+            .ToDictionary(x => x.Id, x => x);
     }
 }

@@ -30,6 +30,6 @@ public class SysPageWidgetDataLoader :
         // The result is keyed by record id, so each widget returns to its caller. Ids with no
         // matching widget get no entry.
         return (await _repository.GetLoaderQuery<SysPageWidget>(q => q.Where(x => keys.Contains(x.Id)).ToList()))
-            .ToDictionary(x => (long)x.Id, x => x);
+            .ToDictionary(x => x.Id, x => x);
     }
 }

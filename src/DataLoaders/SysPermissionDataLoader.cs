@@ -29,6 +29,6 @@ public class SysPermissionDataLoader :
         // The result is keyed by record id, so each permission returns to its caller. Ids with no
         // matching permission get no entry.
         return (await _repository.GetLoaderQuery<SysPermission>(q => q.Where(x => keys.Contains(x.Id)).ToList()))
-            .ToDictionary(x => (long)x.Id, x => x);
+            .ToDictionary(x => x.Id, x => x);
     }
 }

@@ -26,7 +26,7 @@ public class SysRoleBatchDataLoader : BatchDataLoader<long?, SysRole>
     {
         // Null keys are dropped before ByIds, so a batch such as [3, null, 7] queries only 3 and
         // 7. The null key gets no entry and resolves to null.
-        return (await _repository.GetLoaderQuery<SysRole>(q => q.ByIds(keys.Where(x => x.HasValue).Select(x => x!.Value)).ToList()))
+        return (await _repository.GetLoaderQuery<SysRole>(q => q.ByIds(keys.Where(x => x.HasValue).Select(x => x.Value)).ToList()))
             .ToDictionary(x => (long?)x.Id, x => x);
     }
 }

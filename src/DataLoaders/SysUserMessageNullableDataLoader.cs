@@ -20,9 +20,8 @@ namespace Sysato.Module.Sys.GraphQL.DataLoaders
 
         protected override async Task<IReadOnlyDictionary<long?, SysUserMessage>> LoadBatchAsync(IReadOnlyList<long?> keys, CancellationToken cancellationToken)
         {
-            // The cast lets the nullable key list be compared with the non-nullable Id. A null key
-            // never equals a row's Id, so it gets no entry.
-            return (await _repository.GetLoaderQuery<SysUserMessage>(q => q.Where(x => keys.Contains((long?)x.Id)).ToList())).ToDictionary(x => (long?)x.Id, x => x);
+            // A null key never equals a row's Id, so it gets no entry.
+            return (await _repository.GetLoaderQuery<SysUserMessage>(q => q.Where(x => keys.Contains(x.Id)).ToList())).ToDictionary(x => (long?)x.Id, x => x);
         }
     }
 }

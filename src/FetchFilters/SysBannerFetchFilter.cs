@@ -15,6 +15,6 @@ public class SysBannerFetchFilter : IGqlDynamicFetchFilter<SysBanner>, IScopedDe
             return Task.FromResult(queryable.Where(x => x.Label.Contains(entry.Value) || x.Href.Contains(entry.Value)));
         }
 
-        return Task.FromResult<IQueryable<SysBanner>>(default!);
+        return Task.FromResult<IQueryable<SysBanner>>(default);
     }
 }
