@@ -41,13 +41,13 @@ namespace Sysato.Module.Sys.GraphQL
         {
             // The context is disposed on return, so fn must materialise its results before
             // returning.
-            using var q = _dbContextFactory.CreateDbContext();
+            using var dbContext = _dbContextFactory.CreateDbContext();
 
-            IQueryable<TEntity> x = q.Set<TEntity>().AsNoTracking().AsQueryable();
+            IQueryable<TEntity> query = dbContext.Set<TEntity>().AsNoTracking().AsQueryable();
 
-            x = filterQuery(x);
+            query = filterQuery(query);
 
-            return fn(x);
+            return fn(query);
         }
 
         /// <summary>

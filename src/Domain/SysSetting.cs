@@ -62,7 +62,7 @@ public class SysSetting : AggregateRoot
     /// </summary>
     public SysSetting Clone(bool copyAll = false)
     {
-        SysSetting request = new SysSetting
+        SysSetting result = new SysSetting
         {
             Key = Key,
             Value = Value,
@@ -72,10 +72,10 @@ public class SysSetting : AggregateRoot
         };
         if (copyAll)
         {
-            request.Id = Id;
-            request.CreatedAt = CreatedAt;
+            result.Id = Id;
+            result.CreatedAt = CreatedAt;
         }
-        return request;
+        return result;
 
     }
 }

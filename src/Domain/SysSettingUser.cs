@@ -53,7 +53,7 @@ public class SysSettingUser : AggregateRoot
     /// </summary>
     public SysSettingUser Clone(bool copyAll = false)
     {
-        SysSettingUser request = new SysSettingUser
+        SysSettingUser result = new SysSettingUser
         {
             UserId = UserId,
             Key = Key,
@@ -61,10 +61,10 @@ public class SysSettingUser : AggregateRoot
         };
         if (copyAll)
         {
-            request.Id = Id;
-            request.CreatedAt = CreatedAt;
+            result.Id = Id;
+            result.CreatedAt = CreatedAt;
         }
-        return request;
+        return result;
 
     }
 }

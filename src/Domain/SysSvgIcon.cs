@@ -49,7 +49,7 @@ public class SysSvgIcon : AggregateRoot
     /// </summary>
     public SysSvgIcon Clone(bool copyAll = false)
     {
-        SysSvgIcon request = new SysSvgIcon
+        SysSvgIcon result = new SysSvgIcon
         {
             Name = Name,
             Data = Data,
@@ -57,9 +57,9 @@ public class SysSvgIcon : AggregateRoot
         };
         if (copyAll)
         {
-            request.Id = Id;
-            request.CreatedAt = CreatedAt;
+            result.Id = Id;
+            result.CreatedAt = CreatedAt;
         }
-        return request;
+        return result;
     }
 }

@@ -131,7 +131,7 @@ public class SysUser : AggregateRoot
     /// </summary>
     public SysUser Clone(bool copyAll = false)
     {
-        SysUser request = new SysUser
+        SysUser result = new SysUser
         {
             Name = Name,
             NickName = NickName,
@@ -147,9 +147,9 @@ public class SysUser : AggregateRoot
         };
         if (copyAll)
         {
-            request.Id = Id;
-            request.CreatedAt = CreatedAt;
+            result.Id = Id;
+            result.CreatedAt = CreatedAt;
         }
-        return request;
+        return result;
     }
 }

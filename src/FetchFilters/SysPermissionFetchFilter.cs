@@ -21,9 +21,9 @@ public class SysPermissionFetchFilter : IGqlDynamicFetchFilter<SysPermission>, I
         {
             // Convert.ToBoolean accepts "true" or "false" in any case, maps null to false, and
             // throws FormatException on any other text.
-            bool b = Convert.ToBoolean(entry.Value);
+            bool isHidden = Convert.ToBoolean(entry.Value);
             // Rows of Type 1 always pass, whatever their hidden flag.
-            return queryable.Where(x => x.Type == 1 || x.IsHidden == b);
+            return queryable.Where(x => x.Type == 1 || x.IsHidden == isHidden);
         }
 
         return default;
