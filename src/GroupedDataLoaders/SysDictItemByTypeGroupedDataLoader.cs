@@ -14,10 +14,9 @@ public class SysDictItemByTypeGroupedDataLoader(ISysGplQueryProvider repository,
     /// </summary>
     protected override async Task<ILookup<long, SysDictItem>> LoadGroupedBatchAsync(IReadOnlyList<long> keys, CancellationToken cancellationToken)
     {
-        var result = (await _repository.GetLoaderQuery<SysDictItem>(q =>
+        return (await _repository.GetLoaderQuery<SysDictItem>(q =>
         {
             return q.Where(x => keys.Contains(x.DictId)).ToList();
         })).ToLookup(x => x.DictId);
-        return result;
     }
 }

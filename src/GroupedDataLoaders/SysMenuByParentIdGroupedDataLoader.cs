@@ -12,11 +12,10 @@ public class SysMenuByParentIdGroupedDataLoader(ISysGplQueryProvider repository,
     {
         // ParentId is nullable, so the keys are widened to long? so that Contains compares like
         // types. Root menus with a null ParentId never match any key.
-        var keys2 = keys.Select(x => (long?)x).ToList();
-        var result = (await _repository.GetLoaderQuery<SysMenu>(q =>
+        var parentIds = keys.Select(x => (long?)x).ToList();
+        return (await _repository.GetLoaderQuery<SysMenu>(q =>
         {
-            return q.Where(x => keys2.Contains(x.ParentId)).ToList();
+            return q.Where(x => parentIds.Contains(x.ParentId)).ToList();
         })).ToLookup(x => x.ParentId.GetValueOrDefault());
-        return result;
     }
 }

@@ -12,11 +12,10 @@ public class SysPermissionByParentIdGroupedDataLoader(ISysGplQueryProvider repos
     {
         // ParentId is nullable, so the keys are widened to long? so that Contains compares like
         // types. Parentless permissions never match any key.
-        var keys2 = keys.Select(x => (long?)x).ToList();
-        var result = (await _repository.GetLoaderQuery<SysPermission>(q =>
+        var parentIds = keys.Select(x => (long?)x).ToList();
+        return (await _repository.GetLoaderQuery<SysPermission>(q =>
         {
-            return q.Where(x => keys2.Contains(x.ParentId)).ToList();
+            return q.Where(x => parentIds.Contains(x.ParentId)).ToList();
         })).ToLookup(x => x.ParentId.GetValueOrDefault());
-        return result;
     }
 }
